@@ -1,0 +1,9 @@
+namespace Components.Persistence.Stability.Data
+{
+    /// <summary>
+    /// Every soil of the project, read from one file.
+    /// </summary>
+    public class PersistableSoilCollection
+    {
+    }
+}

@@ -1,0 +1,7 @@
+namespace SelraNex.Components.Persistence.Compatibility
+{
+    public interface IMetaInfo
+    {
+        string ContentVersion { get; }
+    }
+}

@@ -37,7 +37,7 @@ namespace SelraNex.Common
 
             // try to parse result back to numeric
             double doubleValue;
-            if (double.TryParse(stringValue, allowedNumberStyle, CultureInfo.InvariantCulture, out doubleValue)) return doubleValue;
+            if (double.TryParse(stringValue, allowedNumberStyle, culture, out doubleValue)) return doubleValue;
             return double.NaN;
         }
     }

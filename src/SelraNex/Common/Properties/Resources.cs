@@ -92,8 +92,7 @@ namespace SelraNex.Common.Properties
         private static string GetString(string name)
         {
             // A missing key returns null instead of throwing.
-            var value = ResourceManager.GetString(name, _resourceCulture);
-            return value;
+            return ResourceManager.GetString(name, _resourceCulture);
         }
     }
 }

@@ -57,8 +57,7 @@ namespace SelraNex.Components.Persistence.Archive
         {
             var checksumCalculator = new ChecksumCalculator();
             AddDataToChecksumCalculator(checksumCalculator);
-            var retainedChecksum = source.ReadChecksum();
-            return retainedChecksum == checksumCalculator.ComputeChecksum();
+            return source.ReadChecksum() == checksumCalculator.ComputeChecksum();
         }
 
         public override void Read(ReadableEntity entity)
@@ -100,8 +99,7 @@ namespace SelraNex.Components.Persistence.Archive
 
         private void ReadFromArchiveFile(ReadableEntity entity)
         {
-            var readable = (IArchiveReadable)entity;
-            readable.ReadFrom(this);
+            ((IArchiveReadable)entity).ReadFrom(this);
         }
     }
 }

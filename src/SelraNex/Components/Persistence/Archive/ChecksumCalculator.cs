@@ -41,8 +41,7 @@ namespace SelraNex.Components.Persistence.Archive
                 builder.Append(tuple.Item2);
             }
 
-            var retainedData = builder.ToString();
-            return retainedData;
+            return builder.ToString();
         }
     }
 }

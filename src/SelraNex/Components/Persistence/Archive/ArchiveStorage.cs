@@ -89,15 +89,15 @@ namespace SelraNex.Components.Persistence.Archive
         /// </summary>
         private string CreateNext(string archiveEntry)
         {
-            var doJob = true;
+            var searching = true;
             var nextArchiveEntry = archiveEntry;
 
-            for (int i = 1; doJob; i++)
+            for (int i = 1; searching; i++)
             {
                 var next = CreateArchiveEntryPath(archiveEntry, i);
                 if (!entries.ContainsKey(next))
                 {
-                    doJob = false;
+                    searching = false;
                     nextArchiveEntry = next;
                 }
             }
